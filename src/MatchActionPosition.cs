@@ -363,7 +363,7 @@ void Update()
     private void StartTransformationIfNeeded()
     {
         // No transformation needed
-        if (currentIngredient.GetIngredientType().TransformationType == OneburguerIngredientTransformType.NONE)
+        if (currentIngredient.GetIngredientType().TransformationType == OneburguerIngredientTransformType.DONT_CHANGE)
         {
             // NONE stays as it is: no timer and no sprite change.
             return;

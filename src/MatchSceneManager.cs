@@ -2024,7 +2024,7 @@ public class MatchSceneManager : MonoBehaviour
 
             OneburgerIngredientType currentIngred =
                 position.GetComponent<MatchActionPosition>().currentIngredient.GetIngredientType();
-            if (currentIngred.DeliverableType == OneburguerDeliverableType.NONE &&
+            if (currentIngred.DeliverableType == OneburguerDeliverableType.NOT_DELIVERABLE &&
                 currentIngred.NextPosition != OneburguerIngredientPositionType.TRAY_SOFTDRINK)
             {
                 return false;
@@ -2153,7 +2153,7 @@ public class MatchSceneManager : MonoBehaviour
                 return false;
             }
             var currentIngred = position.GetComponent<MatchActionPosition>().currentIngredient.GetIngredientType();
-            if (currentIngred.DeliverableType == OneburguerDeliverableType.NONE)
+            if (currentIngred.DeliverableType == OneburguerDeliverableType.NOT_DELIVERABLE)
             {
                 return false;
             }

@@ -12,36 +12,36 @@ public class OneburgerAchievementType
 
     public readonly bool hasProgress;
 
-    public static readonly OneburgerAchievementType BUSINESSMAN = new OneburgerAchievementType(nameof(BUSINESSMAN), "GOOGLE_ACHIEVEMENT_ID_BUSINESSMAN", string.Empty, false);
+    public static readonly OneburgerAchievementType BUSINESSMAN = new OneburgerAchievementType(nameof(BUSINESSMAN), GPGSIds.achievement_businessman, string.Empty, false);
 
-    public static readonly OneburgerAchievementType DAYS_OVERALL_100 = new OneburgerAchievementType(nameof(DAYS_OVERALL_100), "GOOGLE_ACHIEVEMENT_ID_DAYS_OVERALL_100", string.Empty, false);
+    public static readonly OneburgerAchievementType DAYS_OVERALL_100 = new OneburgerAchievementType(nameof(DAYS_OVERALL_100), GPGSIds.achievement_100_days_overall, string.Empty, false);
 
-    public static readonly OneburgerAchievementType DAYS_OVERALL_500 = new OneburgerAchievementType(nameof(DAYS_OVERALL_500), "GOOGLE_ACHIEVEMENT_ID_DAYS_OVERALL_500", string.Empty, false);
+    public static readonly OneburgerAchievementType DAYS_OVERALL_500 = new OneburgerAchievementType(nameof(DAYS_OVERALL_500), GPGSIds.achievement_500_days_overall, string.Empty, false);
 
     public static readonly OneburgerAchievementType THEMATIC_BURGER_SHOP =
-        new OneburgerAchievementType(nameof(THEMATIC_BURGER_SHOP), "GOOGLE_ACHIEVEMENT_ID_THEMATIC_BURGER_SHOP", string.Empty, false);
+        new OneburgerAchievementType(nameof(THEMATIC_BURGER_SHOP), GPGSIds.achievement_thematic_burger_shop, string.Empty, false);
 
     public static readonly OneburgerAchievementType GOURMET_BURGER_SHOP =
-        new OneburgerAchievementType(nameof(GOURMET_BURGER_SHOP), "GOOGLE_ACHIEVEMENT_ID_GOURMET_BURGER_SHOP", string.Empty, false);
+        new OneburgerAchievementType(nameof(GOURMET_BURGER_SHOP), GPGSIds.achievement_gourmet_burger_shop, string.Empty, false);
 
-    public static readonly OneburgerAchievementType ORDERS_OVERALL_50 = new OneburgerAchievementType(nameof(ORDERS_OVERALL_50), "GOOGLE_ACHIEVEMENT_ID_ORDERS_OVERALL_50", string.Empty, false);
+    public static readonly OneburgerAchievementType ORDERS_OVERALL_50 = new OneburgerAchievementType(nameof(ORDERS_OVERALL_50), GPGSIds.achievement_50_orders_overall, string.Empty, false);
 
-    public static readonly OneburgerAchievementType ORDERS_OVERALL_500 = new OneburgerAchievementType(nameof(ORDERS_OVERALL_500), "GOOGLE_ACHIEVEMENT_ID_ORDERS_OVERALL_500", string.Empty, false);
+    public static readonly OneburgerAchievementType ORDERS_OVERALL_500 = new OneburgerAchievementType(nameof(ORDERS_OVERALL_500), GPGSIds.achievement_500_orders_overall, string.Empty, false);
 
-    public static readonly OneburgerAchievementType ADDICT = new OneburgerAchievementType(nameof(ADDICT), "GOOGLE_ACHIEVEMENT_ID_ADDICT", string.Empty, false);
+    public static readonly OneburgerAchievementType ADDICT = new OneburgerAchievementType(nameof(ADDICT), GPGSIds.achievement_addict, string.Empty, false);
 
-    public static readonly OneburgerAchievementType WORKER = new OneburgerAchievementType(nameof(WORKER), "GOOGLE_ACHIEVEMENT_ID_WORKER", string.Empty, false);
+    public static readonly OneburgerAchievementType WORKER = new OneburgerAchievementType(nameof(WORKER), GPGSIds.achievement_worker, string.Empty, false);
 
-    public static readonly OneburgerAchievementType WORKAHOLIC = new OneburgerAchievementType(nameof(WORKAHOLIC), "GOOGLE_ACHIEVEMENT_ID_WORKAHOLIC", string.Empty, false);
+    public static readonly OneburgerAchievementType WORKAHOLIC = new OneburgerAchievementType(nameof(WORKAHOLIC), GPGSIds.achievement_workaholic, string.Empty, false);
 
     public static readonly OneburgerAchievementType BEST_SMALL_SHOP =
-        new OneburgerAchievementType(nameof(BEST_SMALL_SHOP), "GOOGLE_ACHIEVEMENT_ID_BEST_SMALL_SHOP", string.Empty, false);
+        new OneburgerAchievementType(nameof(BEST_SMALL_SHOP), GPGSIds.achievement_best_small_burger_shop, string.Empty, false);
 
     public static readonly OneburgerAchievementType BEST_THEMATIC_SHOP =
-        new OneburgerAchievementType(nameof(BEST_THEMATIC_SHOP), "GOOGLE_ACHIEVEMENT_ID_BEST_THEMATIC_SHOP", string.Empty, false);
+        new OneburgerAchievementType(nameof(BEST_THEMATIC_SHOP), GPGSIds.achievement_best_thematic_burger_shop, string.Empty, false);
 
     public static readonly OneburgerAchievementType BEST_GOURMET_SHOP =
-        new OneburgerAchievementType(nameof(BEST_GOURMET_SHOP), "GOOGLE_ACHIEVEMENT_ID_BEST_GOURMET_SHOP", string.Empty, false);
+        new OneburgerAchievementType(nameof(BEST_GOURMET_SHOP), GPGSIds.achievement_best_gourmet_burger_shop, string.Empty, false);
 
     /// <summary>
     /// Lists every instance for iteration. A new achievement must also be added here or loops over

@@ -106,7 +106,7 @@ public class OneburgerAcquisitionManager {
     }
 
     public bool IsAvailableIngredient(OneburgerIngredientType ingredient) {
-        if (ingredient == null || ingredient.DeliverableType == OneburguerDeliverableType.NOT_A_DELIVERY) {
+        if (ingredient == null || ingredient.DeliverableType == OneburguerDeliverableType.NOT_DELIVERABLE) {
             return false;
         }
 

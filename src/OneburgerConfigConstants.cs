@@ -26,5 +26,10 @@ public class OneburgerConfigConstants
     public static readonly int INCREMENTAL_BONUS_TARGET_VALUE = 20;
     public static readonly int DAY_WITHOUT_BANNER_AFTER_REWARDED_VIDEO = 1;
     public static readonly int DAY_WITHOUT_BANNER_AFTER_BUY_IAP = 10;
+    /// <summary>
+    /// Meat cooked ahead of the order this many times shows the habit the transform tip teaches,
+    /// so the tip is no longer needed.
+    /// </summary>
+    public static readonly int TRANSFORM_TIP_MAX_MEAT_COOKING_COUNT = 3;
 
 }

@@ -26,4 +26,9 @@ public class OneburgerConfigKeys
     public static readonly string ADMOB_IOS_INTERSTITIAL_KEY = string.Empty;
     public static readonly string ADMOB_IOS_REWARDED_VIDEO = string.Empty;
 
+    /// <summary>
+    /// Save-game server that takes the save and score commands. It points at this machine.
+    /// </summary>
+    public static readonly string SAVE_SERVER_URL = "http://127.0.0.1:47315/";
+
 }

@@ -161,7 +161,7 @@ public class OneburgerGameManager : MonoBehaviour
     public void openNativeStoreToRate()
     {
         // Opens the store app's deep link for this package. Any other store setting does nothing.
-        if (OneburgerConfigKeys.CURRENT_ANDROID_STORE == AppStoreType.STORE_GOOGLEPLAY)
+        if (OneburgerConfigKeys.CURRENT_ANDROID_STORE == AppStoreType.STORE_GOOGLE_PLAY)
         {
             Application.OpenURL("market://details?id=" + Application.identifier);
         }

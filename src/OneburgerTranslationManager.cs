@@ -1457,7 +1457,7 @@ public class OneburgerTranslationManager {
 	/// </summary>
 	public string GetToastMessage(OneburgerToastMessageType msgType) {
 		if (oneburgerGame.selectedLang == OneburgerLanguageType.PT) {
-			if (msgType == OneburgerToastMessageType.TOAST_MINIMUM_COINS_ERROR) {
+			if (msgType == OneburgerToastMessageType.TOAST_DONT_HAVE_COINS) {
 				return "Você não tem moedas suficientes para esta compra!";
 			} else if (msgType == OneburgerToastMessageType.TOAST_LAUNCHING_STORE_ERROR) {
 				return "Erro ao iniciar a loja!";
@@ -1465,7 +1465,7 @@ public class OneburgerTranslationManager {
 				return "Erro!";
 			}
 		} else if (oneburgerGame.selectedLang == OneburgerLanguageType.ES) {
-			if (msgType == OneburgerToastMessageType.TOAST_MINIMUM_COINS_ERROR) {
+			if (msgType == OneburgerToastMessageType.TOAST_DONT_HAVE_COINS) {
 				return "¡No tienes suficientes monedas para esta compra!";
 			} else if (msgType == OneburgerToastMessageType.TOAST_LAUNCHING_STORE_ERROR) {
 				return "Error al iniciar Store!";
@@ -1473,7 +1473,7 @@ public class OneburgerTranslationManager {
 				return "Error!";
 			}
 		} else {
-			if (msgType == OneburgerToastMessageType.TOAST_MINIMUM_COINS_ERROR) {
+			if (msgType == OneburgerToastMessageType.TOAST_DONT_HAVE_COINS) {
 				return "You don't have enough coins for this purchase!";
 			} else if (msgType == OneburgerToastMessageType.TOAST_LAUNCHING_STORE_ERROR) {
 				return "Error launching Store!";
