@@ -289,6 +289,8 @@ public class OneburgerPrefsManager
     public void setSoundEffectsOn(bool isOn)
     {
         PlayerPrefs.SetInt(SOUND_EFFECTS_ON, isOn ? 1 : 0);
+        // The sound manager keeps the pref once read, so it is told to read it again.
+        oneburgerGame.soundManager.isSoundPrefRead = false;
     }
 
     public bool isMusicOn()

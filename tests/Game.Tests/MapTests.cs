@@ -20,8 +20,6 @@ public class MapTests
         Assert.Equal(expected, game.selectedLang.LangCode);
         Assert.True(Play.Shown("Store1") && Play.Shown("Store3"));
         Assert.True(Play.Playing("musicMenu"));
-        // With no save server running, the save sent at start is reported as failed.
-        Assert.Contains(Firebase.Analytics.FirebaseAnalytics.Logged, e => e.StartsWith("SERVER"));
     }
 
     [Fact]

@@ -16,13 +16,13 @@ public static class Play
     }
 
     /// <summary>Boots a new run on an empty device (or on folder, to keep the prefs of an earlier run).</summary>
-    public static string Start(string folder = null, string lang = "en_US.UTF-8")
+    public static string Start(string folder = null, string lang = "en_US.UTF-8", string device = null)
     {
         folder = folder ?? Directory.CreateTempSubdirectory("game").FullName;
         Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", folder);
         Environment.SetEnvironmentVariable("LANG", lang);
         // The device goes with its folder, so a restart on the same folder is the same device.
-        Environment.SetEnvironmentVariable("DEVICE_ID", Path.GetFileName(folder));
+        Environment.SetEnvironmentVariable("DEVICE_ID", device ?? Path.GetFileName(folder));
         Host.Boot();
         EngineHost.Run(1);
         return folder;
