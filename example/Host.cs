@@ -38,7 +38,8 @@ public static class Host
         }
         BuildPersistentObject();
         UnityEngine.SceneManagement.SceneManager.LoadScene("SelectStoreScene");
-        EngineHost.Frame();
+        // The first second, as on a device: sign-in, the first save and the map's buttons settle.
+        EngineHost.Run(1);
     }
 
     private static void BuildPersistentObject()

@@ -91,7 +91,7 @@ namespace UnityEngine
         /// </summary>
         public static string Show()
         {
-            var sb = new StringBuilder($"== {SceneName ?? "(no scene)"} t={now:0.00}s ==\n");
+            var sb = new StringBuilder(FormattableString.Invariant($"== {SceneName ?? "(no scene)"} t={now:0.00}s ==\n"));
             foreach (var r in Roots()) ShowNode(sb, r, 0);
             return sb.ToString();
         }
@@ -110,7 +110,7 @@ namespace UnityEngine
             foreach (var c in g.transform.children.ToList()) ShowNode(sb, c.go, depth + 1);
         }
 
-        static string Alpha(Color c) => c.a < 0.995f ? $" a{c.a:0.##}" : "";
+        static string Alpha(Color c) => c.a < 0.995f ? FormattableString.Invariant($" a{c.a:0.##}") : "";
 
         /// <summary>For tests and new runs: every object goes (kept ones too), scenes, queues and time are cleared, PlayerPrefs reloaded.</summary>
         public static void Reset()

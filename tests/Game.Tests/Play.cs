@@ -24,7 +24,6 @@ public static class Play
         // The device goes with its folder, so a restart on the same folder is the same device.
         Environment.SetEnvironmentVariable("DEVICE_ID", device ?? Path.GetFileName(folder));
         Host.Boot();
-        EngineHost.Run(1);
         return folder;
     }
 
