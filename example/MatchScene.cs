@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -33,6 +35,8 @@ public static class MatchScene
         scene.TopBannerBkg = Ui.Picture("TopBannerBkg", canvas, 0, 0, 1080, 0);
         Top(scene.TopBannerBkg.gameObject, 0);
         scene.TopBannerBkg.GetComponent<RectTransform>().pivot = new Vector2(0.5f, 1);
+        // No banner until the ads manager shows one.
+        scene.TopBannerBkg.enabled = false;
 
         BuildPlaying(scene, canvas);
         BuildIdle(scene, canvas);
@@ -133,6 +137,7 @@ public static class MatchScene
         if (tag == P.FRY_BOX_PILE)
         {
             go.AddComponent<ShakeAnimationControl>();
+            Stretch(go);
         }
         if (element != null)
         {
@@ -169,7 +174,7 @@ public static class MatchScene
     }
 
     /// <summary>A machine's button; up to three stack in a cell of their own, centred on (x, y) of the parent.</summary>
-    static Text MachineButton(GameObject parent, string name, System.Action onClick, float x, float y, int slot)
+    static Text MachineButton(GameObject parent, string name, Action onClick, float x, float y, int slot)
     {
         Button button = Ui.Button(name, parent, onClick, x, y + 50 - 50 * slot);
         button.GetComponent<RectTransform>().sizeDelta = new Vector2(140, 40);
@@ -194,8 +199,8 @@ public static class MatchScene
         SoftdrinkMachineControl machine = group.AddComponent<SoftdrinkMachineControl>();
         ElementAvailabilityControl control = group.GetComponent<ElementAvailabilityControl>();
         Station(group, P.CUP_PILE, 0, row);
-        var taps = new System.Collections.Generic.List<GameObject> { Station(group, P.SOFTDRINK_MACHINE, 1, row, null, twoTaps ? "SOFTDRINK_MACHINE_0" : null) };
-        control.UpgradeOptionList = new System.Collections.Generic.List<GameObject>();
+        List<GameObject> taps = new List<GameObject> { Station(group, P.SOFTDRINK_MACHINE, 1, row, null, twoTaps ? "SOFTDRINK_MACHINE_0" : null) };
+        control.UpgradeOptionList = new List<GameObject>();
         if (twoTaps)
         {
             foreach (int level in new[] { 6, 7 })
@@ -262,6 +267,22 @@ public static class MatchScene
         rt.anchoredPosition = new Vector2(0, y);
     }
 
+    /// <summary>
+    /// Turns an object's size into anchors on its (screen-sized) parent, keeping its rectangle, as the
+    /// scene's stretched layout does: the game's slide and shake animations measure width and height
+    /// from the anchors.
+    /// </summary>
+    static void Stretch(GameObject go)
+    {
+        RectTransform rt = go.GetComponent<RectTransform>();
+        Rect parent = ((RectTransform)rt.parent).rect;
+        Vector2 c = rt.anchoredPosition, size = rt.sizeDelta;
+        rt.anchorMin = new Vector2(0.5f + (c.x - size.x / 2) / parent.width, 0.5f + (c.y - size.y / 2) / parent.height);
+        rt.anchorMax = new Vector2(0.5f + (c.x + size.x / 2) / parent.width, 0.5f + (c.y + size.y / 2) / parent.height);
+        rt.sizeDelta = new Vector2(0, 0);
+        rt.anchoredPosition = new Vector2(0, 0);
+    }
+
     /// <summary>A top-anchored bar under the banner, placed again by the scene manager when the banner changes.</summary>
     static GameObject DinamicUI(string name, GameObject parent)
     {
@@ -286,6 +307,7 @@ public static class MatchScene
         // The order paper is left of the screen's centre: the delivery animation divides by that distance.
         scene.OrderPaper = Ui.Picture("OrderPaper", playing, -290, 600, 420, 300).gameObject;
         scene.OrderPaper.AddComponent<ShakeAnimationControl>();
+        Stretch(scene.OrderPaper);
         scene.OrderTxt = Ui.Label("OrderTxt", scene.OrderPaper, "", 0, 125);
         scene.OrderPrice = Ui.Label("OrderPrice", scene.OrderPaper, "", 130, -125).gameObject;
         scene.OrderArea = Ui.Make("OrderArea", scene.OrderPaper, 0, -5, 360, 200);
@@ -293,6 +315,7 @@ public static class MatchScene
 
         scene.Tray = Ui.Picture("Tray", playing, 270, 600, 500, 300).gameObject;
         scene.Tray.AddComponent<ShakeAnimationControl>();
+        Stretch(scene.Tray);
         scene.TrayBurguerPlate = TraySpot("TrayBurguerPlate", scene.Tray, P.TRAY_PLATE, -140, 200, 200);
         scene.TraySideSpot = TraySpot("TraySideSpot", scene.Tray, P.TRAY_SIDE, 60, 140, 140);
         scene.TrayDrinkSpot = TraySpot("TrayDrinkSpot", scene.Tray, P.TRAY_SOFTDRINK, 185, 100, 160);
@@ -371,10 +394,13 @@ public static class MatchScene
         panel.TargetAchieved = Ui.Label("TargetAchieved", end, "", 0, 250).gameObject;
         panel.BonusImage = Ui.Picture("BonusImage", end, 0, 150, 120, 120).gameObject;
         Ui.Label("Text", panel.BonusImage);
+        Stretch(panel.DayFinishedText);
+        Stretch(panel.TimesUpText);
         panel.DayFinishedText.SetActive(false);
         panel.TimesUpText.SetActive(false);
 
         panel.Panel = Ui.Picture("Panel", end, 0, -250, 900, 900).gameObject;
+        Stretch(panel.Panel);
         panel.EndDayTitle = Ui.Label("EndDayTitle", panel.Panel, "", 0, 380);
         panel.OrderCount = Ui.Label("OrderCount", panel.Panel, "", 0, 250);
         panel.CoinsCount = Ui.Label("CoinsCount", panel.Panel, "", 0, 150);
@@ -404,6 +430,8 @@ public static class MatchScene
         anime.AnimeDayTxt = Ui.Label("AnimeDayTxt", panel, "", 0, 150).gameObject;
         anime.GetReadyTxt = Ui.Label("GetReadyTxt", panel, "", 0, 0).gameObject;
         anime.BonusTargetTxt = Ui.Label("BonusTargetTxt", panel, "", 0, -150).gameObject;
+        Stretch(anime.AnimeDayTxt);
+        Stretch(anime.GetReadyTxt);
         panel.SetActive(false);
     }
 }
