@@ -70,11 +70,13 @@ public class RulesTests
         quests.LoadCurrentQuestIfNeeded();
         Assert.Equal(kept, quests.currentQuest.GetQuestString());
 
-        // A delivery quest counts the day's orders until its target.
-        quests.currentQuest = new OneburgerQuest(OneburgerQuestType.DELIVERY_ORDER, OneburgerStoreType.LITTLE_STORE, null, null, 100, 2);
-        quests.UpdatePlayModeQuestIfNeeded(new List<OneburgerMatchOrder>());
+        // A side quest counts only the day's orders that carry a side, until its target.
+        quests.currentQuest = new OneburgerQuest(OneburgerQuestType.DELIVERY_ORDER_SIDE, OneburgerStoreType.LITTLE_STORE, null, null, 100, 2);
+        OneburgerMatchOrder burger = new OneburgerMatchOrder(new List<OneburgerIngredientType>(), null, null);
+        OneburgerMatchOrder withSide = new OneburgerMatchOrder(new List<OneburgerIngredientType>(), OneburgerIngredientType.READY_FRIES, null);
+        quests.UpdatePlayModeQuestIfNeeded(new List<OneburgerMatchOrder> { burger, withSide });
         Assert.False(quests.IsCurrentQuestCompleted());
-        quests.currentQuest.IncrementCount(2);
+        quests.UpdatePlayModeQuestIfNeeded(new List<OneburgerMatchOrder> { withSide });
         Assert.True(quests.IsCurrentQuestCompleted());
     }
 

@@ -22,16 +22,23 @@ public class SaveTests : IDisposable
     [Fact]
     public void SaveReachesTheServerAndItsNewerSaveIsAppliedOnANewInstall()
     {
+        OneburgerStoreType little = OneburgerStoreType.LITTLE_STORE;
         Play.Start(device: "phone");
         Play.Game.coinManager.setNewCountOfCoins(6000);
+        Play.Game.acquisitionManager.SetElementAsAvailable(little, OneBurgerAcquisitionElements.FRYER_MACHINE);
+        Play.Game.upgradeManager.SetUpgradeAsAvailable(little, OneBurgerUpdateElement.FRYER_V2);
+        Play.Game.prefsManager.IncrementStoreCurrentDay(little);
         Play.Do("click Store2/AddBtn", "click BuyBtn", "wait 1");
-        Assert.Contains(SaveServer.Log, line => line.StartsWith("SEND_SAVE_DATA device=phone coins=1000"));
+        Assert.Contains(SaveServer.Log, line => line.StartsWith("SEND_SAVE_DATA device=phone coins=1000 days=4"));
 
-        // The same device with empty prefs gets the first run's coins and store back.
+        // The same device with empty prefs gets the first run's coins, stores, days and items back.
         Play.Start(device: "phone");
-        Play.Do("wait 1");
         Assert.Equal(1000, Play.Game.coinManager.getCountOfCoins());
         Assert.True(Play.Game.storeManager.IsAvailableStore(OneburgerStoreType.MEDIUM_STORE));
+        Assert.Equal(2, Play.Game.prefsManager.GetStoreCurrentDay(little));
+        Assert.True(Play.Game.acquisitionManager.IsAvailableElement(little, OneBurgerAcquisitionElements.FRYER_MACHINE));
+        Assert.True(Play.Game.upgradeManager.IsAvailableUpgrade(little, OneBurgerUpdateElement.FRYER_V2));
+        Assert.False(Play.Game.acquisitionManager.IsAvailableElement(little, OneBurgerAcquisitionElements.CHEESE));
         Assert.True(Play.Shown("Store2/PlayBtn"));
     }
 
