@@ -1523,7 +1523,7 @@ public class MatchSceneManager : MonoBehaviour
         int hoursBetweenRemember = oneburgerGame.remoteConfigManager.GetHoursBetweenRatingRemindLater() * (Mathf.Min(remindMeLaterCount, 3));
         int daysSinceLastRate = oneburgerGame.prefsManager.GetDaysSinceLastRateTheGame();
 
-        if (daysSinceLastRate < hoursBetweenRemember)
+        if (daysSinceLastRate * 24 < hoursBetweenRemember)
         {
             return false;
         }
