@@ -52,6 +52,10 @@ public class MapTests
         Assert.Equal(1000, Play.Game.coinManager.getCountOfCoins());
         Assert.False(Play.Shown("StoreBuyPanel"));
         Assert.True(Play.Shown("Store2/PlayBtn"));
+        // The purchase reports its achievement to Play Games, under the id registered there.
+        double progress = 0;
+        Social.LoadAchievements(achievements => progress = achievements.Single(a => a.id == GPGSIds.achievement_thematic_burger_shop).percentCompleted);
+        Assert.Equal(100, progress);
     }
 
     [Fact]
