@@ -49,7 +49,7 @@ public class OneburgerSaveGameManager
     /// One entry per store in OneburgerStoreType.values order. Items are 1 (owned) or 0, in the
     /// order of the store's acquisition list and upgrade list.
     /// </summary>
-    public OneburgerSaveGameData BuildSaveGameData()
+    private OneburgerSaveGameData BuildSaveGameData()
     {
         OneburgerSaveStoreData[] stores = new OneburgerSaveStoreData[OneburgerStoreType.values.Length];
         for (int i = 0; i < stores.Length; i++)
@@ -80,7 +80,7 @@ public class OneburgerSaveGameManager
     /// added, since nothing in the game takes an owned item away or turns a day back. Days are moved
     /// forward through IncrementStoreCurrentDay, as if they had been played here.
     /// </summary>
-    public void ApplySaveGameData(OneburgerSaveGameData data)
+    private void ApplySaveGameData(OneburgerSaveGameData data)
     {
         oneburgerGame.coinManager.setNewCountOfCoins(data.coins);
 

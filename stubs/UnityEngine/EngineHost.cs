@@ -77,7 +77,7 @@ namespace UnityEngine
 
         /// <summary>A touch at the screen point: phase Began in the next frame, Ended in the frame after.</summary>
         public static void Tap(Vector2 screenPos) => Input.QueueTap(screenPos);
-        /// <summary>Input.GetKey(key) / GetKeyDown(key) are true during the next frame only.</summary>
+        /// <summary>Input.GetKey(key) is true during the next frame only.</summary>
         public static void PressKey(KeyCode key) => Input.QueueKey(key);
         public static void SetScreen(int width, int height, float dpi) => Screen.Set(width, height, dpi);
 

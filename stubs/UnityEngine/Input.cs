@@ -33,7 +33,6 @@ namespace UnityEngine
         }
 
         public static bool GetKey(KeyCode key) => keys.Contains(key);
-        public static bool GetKeyDown(KeyCode key) => keys.Contains(key);
 
         internal static void QueueTap(Vector2 p) => taps.Enqueue(p);
         internal static void QueueKey(KeyCode k) => nextKeys.Add(k);

@@ -87,11 +87,10 @@ namespace UnityEngine
         public static float Abs(float f) => Math.Abs(f);
     }
 
-    /// <summary>Seeded at random like Unity's; InitState makes a run repeatable.</summary>
+    /// <summary>Seeded at random like Unity's.</summary>
     public static class Random
     {
         static System.Random rng = new System.Random();
-        public static void InitState(int seed) => rng = new System.Random(seed);
         /// <summary>Integer range: max excluded (returns min when max &lt;= min).</summary>
         public static int Range(int min, int max) => max <= min ? min : rng.Next(min, max);
         /// <summary>Float range: both ends included.</summary>
