@@ -186,7 +186,7 @@ public class ElementAvailabilityControl : MonoBehaviour
             OneburgerUtil.ChangeImageAlpha(gameObject.GetComponent<Image>(), 0.6f);
             for (int i = 0; i < transform.childCount; i++)
             {
-                if (transform.GetChild(i).gameObject == AddBtn.gameObject)
+                if (AddBtn != null && transform.GetChild(i).gameObject == AddBtn.gameObject)
                     continue;
                 OneburgerUtil.ChangeImageAlpha(transform.GetChild(i).GetComponent<Image>(), 0.6f);
             }
@@ -229,6 +229,10 @@ public class ElementAvailabilityControl : MonoBehaviour
             {
                 // IAP upgrades get a gold-tinted button.
                 UpBtn.gameObject.GetComponent<Image>().color = new Color32(212, 175, 0, 255);
+            }
+            else
+            {
+                UpBtn.gameObject.GetComponent<Image>().color = Color.white;
             }
 
             UpBtn.gameObject.SetActive(true);

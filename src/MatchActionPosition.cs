@@ -733,10 +733,8 @@ void Update()
                                                                 positionAvailabilityElement);
 
         // Never Transform faster than 100ms
-        if (transformTime < 0)
+        if (transformTime < 0.1f)
         {
-            // Only a negative total is clamped, to 0.1 s. A total of exactly 0 stays 0, and the
-            // progress below then divides by zero.
             transformTime = 0.1f;
         }
 
@@ -799,7 +797,7 @@ void Update()
                                                                 positionAvailabilityElement);
 
         // Never Transform faster than 100ms
-        if (transformTime < 0)
+        if (transformTime < 0.1f)
         {
             transformTime = 0.1f;
         }
@@ -845,7 +843,7 @@ void Update()
                                                                 positionAvailabilityElement);
 
         // Never Transform faster than 100ms
-        if (transformTime < 0)
+        if (transformTime < 0.1f)
         {
             transformTime = 0.1f;
         }

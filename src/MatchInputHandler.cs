@@ -74,8 +74,8 @@ public class MatchInputHandler : MonoBehaviour
         // Started touch
         if (nonNullTouche.phase == TouchPhase.Began)
         {
-            // Saved with the fingerId. Both handlers also check the parameterless overload, which
-            // on touch devices may not detect the finger.
+            // Saved with the fingerId. The start handler also checks the parameterless overload,
+            // which on touch devices may not detect the finger; the end handler checks the finger.
             startTouchOverObject = EventSystem.current.IsPointerOverGameObject(nonNullTouche.fingerId);
             HandleStartedTouch();
         }
@@ -147,7 +147,7 @@ public class MatchInputHandler : MonoBehaviour
     private void HandleFinishedTouch(int fingerId)
     {
         // Raycast if we are touching something valid
-        if (EventSystem.current.IsPointerOverGameObject() || startTouchOverObject)
+        if (EventSystem.current.IsPointerOverGameObject(fingerId) || startTouchOverObject)
         {
             PointerEventData eventData = new PointerEventData(EventSystem.current);
             eventData.position = mTouchCurrentScreenPos;

@@ -925,7 +925,7 @@ public class MatchSceneManager : MonoBehaviour
                 oneburgerGame.prefsManager.resetLastSaturdayNightDaysCount();
             }
         }
-        else if(currentDay == (lastGameDay + 1) && currentDayOfWeek == DayOfWeek.Sunday && currentHour <= 3)
+        else if(currentTime.AddDays(-1).Day == lastGameDay && currentDayOfWeek == DayOfWeek.Sunday && currentHour <= 3)
         {
             oneburgerGame.prefsManager.incrementLastSaturdayNightDaysCount();
         }

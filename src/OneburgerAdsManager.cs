@@ -99,22 +99,26 @@ public class OneburgerAdsManager : MonoBehaviour
     private void HandleRewardBasedVideoStarted(object sender, EventArgs args)
     {
 
-        eventList.Add(OneburgerAnalyticsEventType.REWARDED_VIDEO_STARTED);
+        // Ad callbacks may come on the ad library's thread, so the list is locked.
+        lock (eventList)
+        {
+            eventList.Add(OneburgerAnalyticsEventType.REWARDED_VIDEO_STARTED);
+        }
 
     }
 
     private bool pendingLoadNewRewardedVideo;
     private void loadRewardedVideoIfNeeded()
     {
-        if (!pendingLoadNewRewardedVideo)
+        // Kept pending while the 10 second gate would skip the load, so a video closed within 10
+        // seconds of the last attempt is still reloaded once the gate passes.
+        if (!pendingLoadNewRewardedVideo || lastTriedStartLoadVideoTime + 10f > Time.time)
         {
             return;
         }
 
         startLoadingRewardedVideo();
 
-        // The flag is cleared even when the 10 second gate skipped the load, so a closed video
-        // within 10 seconds of the last attempt does not queue another reload.
         pendingLoadNewRewardedVideo = false;
     }
 
@@ -384,7 +388,10 @@ public class OneburgerAdsManager : MonoBehaviour
         lastShownInterstitialTime = Time.time;
         interstitial.Show();
 
-        eventList.Add(OneburgerAnalyticsEventType.SHOW_INTERSTITIAL);
+        lock (eventList)
+        {
+            eventList.Add(OneburgerAnalyticsEventType.SHOW_INTERSTITIAL);
+        }
     }
 
     public void updateBannerSizeIfNeeded()
@@ -442,7 +449,10 @@ public class OneburgerAdsManager : MonoBehaviour
         // Watching a rewarded video restarts the interstitial gap, so no interstitial follows
         // right after it.
         lastShownInterstitialTime = Time.time; // Reset the interstitial when the player saw this
-        eventList.Add(OneburgerAnalyticsEventType.REWARDED_VIDEO_FINISHED_REWARD);
+        lock (eventList)
+        {
+            eventList.Add(OneburgerAnalyticsEventType.REWARDED_VIDEO_FINISHED_REWARD);
+        }
     }
 
     private void sendEventsIfNeeded()
@@ -452,11 +462,14 @@ public class OneburgerAdsManager : MonoBehaviour
             return;
         }
 
-        for (int i = 0; i < eventList.Count; i++)
+        lock (eventList)
         {
-            oneburgerGame.SendEvent(eventList[i]);
+            for (int i = 0; i < eventList.Count; i++)
+            {
+                oneburgerGame.SendEvent(eventList[i]);
+            }
+            eventList.Clear();
         }
-        eventList.Clear();
 
     }
 

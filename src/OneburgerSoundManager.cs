@@ -267,7 +267,8 @@ public class OneburgerSoundManager : MonoBehaviour
 
     private bool unpauseMusic(AudioSource musicAudioSource)
     {
-        if (musicAudioSource.isPlaying)
+        // A source still fading out is playing too; the fade-in below cancels that fade.
+        if (musicAudioSource.isPlaying && !(isPausingMusic && pausingAudioSource == musicAudioSource))
         {
             return true;
         }
@@ -386,9 +387,9 @@ public class OneburgerSoundManager : MonoBehaviour
         }
         else
         {
-            // The flag must be set before pauseMusic. If the source is not playing, the flag stays
-            // set and the next fade-out becomes a stop.
-            stopAfterPause = true;
+            // The flag must be set before pauseMusic. It is set only for a playing source, since
+            // pauseMusic starts no fade otherwise and the next fade-out would become a stop.
+            stopAfterPause = matchMusicAudioSource.isPlaying;
             pauseMusic(matchMusicAudioSource);
         }
     }

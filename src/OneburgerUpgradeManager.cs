@@ -266,7 +266,7 @@ public class OneburgerUpgradeManager
         {
             if (IsAvailableUpgrade(store, item))
                 continue;
-            if (!oneburgerGame.acquisitionManager.IsAvailableElement(oneburgerGame.selectedStore, item.AcquisitionDependence))
+            if (!oneburgerGame.acquisitionManager.IsAvailableElement(store, item.AcquisitionDependence))
                 continue;
             // Upgrades with a base price of zero or less are never returned as the cheapest one.
             int price = oneburgerGame.remoteConfigManager.GetUpgradeElementBasePrice(item);

@@ -46,7 +46,10 @@ public class SelectStoreSceneMaganer : MonoBehaviour
         this.DisableSocialIfNeeded();
         this.DisableMusicIfNeeded();
 
-        updateGPGBtns(this.oneburgerGame.socialManager.isOnline());
+        if (this.oneburgerGame.socialManager.IsSocialEnabled())
+        {
+            updateGPGBtns(this.oneburgerGame.socialManager.isOnline());
+        }
 
         this.ShowCleanPrefBtnIfNeeded();
 

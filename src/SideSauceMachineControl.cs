@@ -72,10 +72,9 @@ public class SideSauceMachineControl : MonoBehaviour {
                 }
             }
 
-            // A position with no matching entry ends the whole scan, so later positions are not
-            // tried.
+            // A position with no matching entry is skipped, so later positions are still tried.
             if (newActionIngredientType == null) {
-                return;
+                continue;
             }
 
             // Stops at the first position that accepts the change.

@@ -20,7 +20,7 @@ public class StoreControl : MonoBehaviour
 
         this.oneburgerGame = OneburgerGameManager.oneburgerGame;
         // An id with no matching store leaves StoreType null. Both buttons then stay as laid out
-        // in the scene, and Add does nothing.
+        // in the scene, and neither does anything.
         this.StoreType = OneburgerStoreType.GetStoreByCode(this.StoreId);
         this.UpdateButtonsAction();
         this.sceneManager = FindObjectOfType<SelectStoreSceneMaganer>();
@@ -77,8 +77,8 @@ public class StoreControl : MonoBehaviour
 
     public void OnPlayButtonPress()
     {
-        // Presses are ignored while a sign-in is in progress.
-        if (this.oneburgerGame.socialManager.IsAuthenticating())
+        // Presses are ignored while a sign-in is in progress, and on a slot with no store.
+        if (this.oneburgerGame.socialManager.IsAuthenticating() || this.StoreType == null)
         {
             return;
         }

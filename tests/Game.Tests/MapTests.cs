@@ -62,6 +62,10 @@ public class MapTests
     public void SoundAndMusicSwitchesAreKeptAcrossRuns()
     {
         string folder = Play.Start();
+        // Switched back on within the one-second fade-out, the menu music plays on.
+        Play.Do("click MusicBtnOn", "wait 0.5", "click MusicBtnOff", "wait 2");
+        Assert.True(Play.Playing("musicMenu"));
+
         Play.Do("click SoundBtnOn", "click MusicBtnOn", "wait 2");
         Assert.True(Play.Shown("SoundBtnOff") && Play.Shown("MusicBtnOff"));
         Assert.False(Play.Playing("musicMenu"));
