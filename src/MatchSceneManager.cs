@@ -906,7 +906,6 @@ public class MatchSceneManager : MonoBehaviour
 
         DayOfWeek currentDayOfWeek = currentTime.DayOfWeek;
         int currentHour = currentTime.Hour;
-        int currentDay = currentTime.Day;
         // The saved string has the "yyyyMMdd" form, so characters from index 6 on are the day of
         // month. Example: a saved string for the 27th of a month gives 27.
         int lastGameDay = int.Parse(lastDateStr.Substring(6));
