@@ -68,17 +68,17 @@ public class MatchActionPosition : MonoBehaviour
     // Check if the position is aniomating
     private bool isAnimatingTranformation;
 
-    // When the tranformation should be completed
+    // When the tranformation started
     private float tranformAnimationStartTime;
 
-    // Vector representig the current code 
-    private static readonly Vector3 oddIndex = new Vector3(0, 0, -5);
+    // Rotation of the tap hint's wobble on even sprite indexes
+    private static readonly Vector3 tiltClockwiseEuler = new Vector3(0, 0, -5);
 
-    // Vector representig the current code 
-    private static readonly Vector3 evenIndex = new Vector3(0, 0, 5);
+    // Rotation of the tap hint's wobble on odd sprite indexes
+    private static readonly Vector3 tiltAnticlockwiseEuler = new Vector3(0, 0, 5);
 
-    // Vector representig the current rotation code 
-    private static readonly Vector3 regularIndex = new Vector3(0, 0, 0);
+    // Rotation of the station at rest
+    private static readonly Vector3 uprightEuler = new Vector3(0, 0, 0);
 
 // Use this for initialization
 void Start()
@@ -369,7 +369,7 @@ void Update()
             return;
         }
 
-        // Action required transformation need another action. 
+        // Instant and combine transformations happen at once.
         if (currentIngredient.GetIngredientType().TransformationType == OneburguerIngredientTransformType.INSTANT
             || currentIngredient.GetIngredientType().TransformationType == OneburguerIngredientTransformType.COMBINE)
         {
@@ -382,8 +382,7 @@ void Update()
         }
 
         // Action required transformation need another action. 
-        if (currentIngredient.GetIngredientType().TransformationType == OneburguerIngredientTransformType.ACTION_REQUIRED
-            || currentIngredient.GetIngredientType().TransformationType == OneburguerIngredientTransformType.ACTION_REQUIRED)
+        if (currentIngredient.GetIngredientType().TransformationType == OneburguerIngredientTransformType.ACTION_REQUIRED)
         {
             //Has to tap to trasform (hot_plate)
             return;
@@ -505,16 +504,16 @@ void Update()
             // alternates between -5 and +5 degrees, so the station wobbles.
             if (currentAnimeSpriteIndex % 2 == 0)
             {
-                GetComponent<RectTransform>().rotation = Quaternion.Euler(oddIndex);
+                GetComponent<RectTransform>().rotation = Quaternion.Euler(tiltClockwiseEuler);
             }
             else
             {
-                GetComponent<RectTransform>().rotation = Quaternion.Euler(evenIndex);
+                GetComponent<RectTransform>().rotation = Quaternion.Euler(tiltAnticlockwiseEuler);
             }
         }
         else
         {
-            GetComponent<RectTransform>().rotation = Quaternion.Euler(regularIndex);
+            GetComponent<RectTransform>().rotation = Quaternion.Euler(uprightEuler);
         }
     }
 
@@ -578,7 +577,7 @@ void Update()
         }
 
         TapAnim.SetActive(false);
-        GetComponent<RectTransform>().rotation = Quaternion.Euler(regularIndex);
+        GetComponent<RectTransform>().rotation = Quaternion.Euler(uprightEuler);
     }
 
     /**
@@ -629,7 +628,7 @@ void Update()
         consecutiveTapCount = 0;
 
         // fix rotation
-        GetComponent<RectTransform>().rotation = Quaternion.Euler(regularIndex);
+        GetComponent<RectTransform>().rotation = Quaternion.Euler(uprightEuler);
     }
 
     /**
@@ -1050,11 +1049,11 @@ void Update()
             newImage.GetComponent<RectTransform>().SetParent(transform);
 
             // Update postitions based on the diameter of the plate
-            float testImageDiameter = GetComponent<RectTransform>().sizeDelta.x * 0.6f;
+            float ingredientImageWidth = GetComponent<RectTransform>().sizeDelta.x * 0.6f;
 
             // Force scale not rotation
             newImage.GetComponent<RectTransform>().sizeDelta
-                = new Vector2(testImageDiameter, testImageDiameter / OneburgerConfigConstants.INGREDIENT_IMAGE_WIDTH_HEIGHT_PARAM);
+                = new Vector2(ingredientImageWidth, ingredientImageWidth / OneburgerConfigConstants.INGREDIENT_IMAGE_WIDTH_HEIGHT_PARAM);
             newImage.GetComponent<RectTransform>().localScale = GetComponent<RectTransform>().localScale;
 
             // Stack up each ingredient

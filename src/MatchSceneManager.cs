@@ -501,7 +501,7 @@ public class MatchSceneManager : MonoBehaviour
         float imageWidth = OrderArea.GetComponent<RectTransform>().rect.width;
         float imagePosiX = 0;
         float sidePosiX = 0;
-        float heighPosY = 0;
+        float extraImageHeight = 0;
         // With a drink or a side, the burger column takes the left half and the extras share the
         // right half. Example: area 400 wide by 300 tall gives burger images 200 wide at x -100,
         // extras at x 100, and each extra 150 tall.
@@ -510,7 +510,7 @@ public class MatchSceneManager : MonoBehaviour
             imageWidth /= 2;
             imagePosiX = -imageWidth / 2;
             sidePosiX = imageWidth / 2;
-            heighPosY = OrderArea.GetComponent<RectTransform>().rect.height / 2;
+            extraImageHeight = OrderArea.GetComponent<RectTransform>().rect.height / 2;
         }
 
 
@@ -553,8 +553,8 @@ public class MatchSceneManager : MonoBehaviour
             // quarter. With only one, it stays centred at y 0.
             if (oneburgerGame.currentMatch.MatchOrder.DrinkDeliverable != null && oneburgerGame.currentMatch.MatchOrder.SideDeliverable != null)
             {
-                SideYPos = heighPosY / 2;
-                drinkYPos = -heighPosY / 2;
+                SideYPos = extraImageHeight / 2;
+                drinkYPos = -extraImageHeight / 2;
             }
 
             if (oneburgerGame.currentMatch.MatchOrder.DrinkDeliverable != null)
@@ -566,7 +566,7 @@ public class MatchSceneManager : MonoBehaviour
                     oneburgerGame.currentMatch.MatchOrder.DrinkDeliverable, 0, oneburgerGame.selectedStore);
                 drinkImage.preserveAspect = true;
                 drinkOrderGO.GetComponent<RectTransform>().SetParent(OrderArea.transform);
-                drinkOrderGO.GetComponent<RectTransform>().sizeDelta = new Vector2(imageWidth, heighPosY);
+                drinkOrderGO.GetComponent<RectTransform>().sizeDelta = new Vector2(imageWidth, extraImageHeight);
                 drinkOrderGO.GetComponent<RectTransform>().localScale =
                     OrderArea.GetComponent<RectTransform>().transform.localScale;
                 drinkOrderGO.GetComponent<RectTransform>().localPosition =
@@ -596,7 +596,7 @@ public class MatchSceneManager : MonoBehaviour
                     oneburgerGame.currentMatch.MatchOrder.SideDeliverable, 0, oneburgerGame.selectedStore);
                 sideImage.preserveAspect = true;
                 sideOrderGO.GetComponent<RectTransform>().SetParent(OrderArea.transform);
-                sideOrderGO.GetComponent<RectTransform>().sizeDelta = new Vector2(imageWidth, heighPosY);
+                sideOrderGO.GetComponent<RectTransform>().sizeDelta = new Vector2(imageWidth, extraImageHeight);
                 sideOrderGO.GetComponent<RectTransform>().localScale =
                     OrderArea.GetComponent<RectTransform>().transform.localScale;
                 sideOrderGO.GetComponent<RectTransform>().localPosition =
@@ -1132,14 +1132,14 @@ public class MatchSceneManager : MonoBehaviour
         ElementAvailabilityControl[] elements =
             Resources.FindObjectsOfTypeAll(typeof(ElementAvailabilityControl)) as ElementAvailabilityControl[];
 
-        foreach (ElementAvailabilityControl obj in elements)
+        foreach (ElementAvailabilityControl availabilityControl in elements)
         {
-            if (obj.gameObject.activeSelf)
+            if (availabilityControl.gameObject.activeSelf)
             {
                 continue;
             }
 
-            obj.gameObject.SetActive(true);
+            availabilityControl.gameObject.SetActive(true);
         }
 
     }
@@ -1170,8 +1170,7 @@ public class MatchSceneManager : MonoBehaviour
     public void OnTrashModeClick(bool ignore)
     {
         oneburgerGame.soundManager.playButtonSound();
-        bool TrashModeSwitch = TrashModeToggle.isOn;
-        oneburgerGame.currentMatch.IsTrashModeOn = TrashModeSwitch;
+        oneburgerGame.currentMatch.IsTrashModeOn = TrashModeToggle.isOn;
         Invoke("ShowTrashModeOnMessageIfNeeded", 0.5f);
     }
 
@@ -1679,7 +1678,7 @@ public class MatchSceneManager : MonoBehaviour
     {
         Vector3 animationPos = new Vector3(TrayOriginalPosition.x, TrayOriginalPosition.y, TrayOriginalPosition.z);
 
-        float screenWidth = Screen.width + TraySize;
+        float runDistance = Screen.width + TraySize;
 
         float totalAnimeTime = OneburgerConfigConstants.MATCH_DELIVERY_ORDER_ANIME_TIME_IN_SEC;
         float currentAnimeTime = Time.time - StartDeliveryTime;
@@ -1689,16 +1688,16 @@ public class MatchSceneManager : MonoBehaviour
             return TrayOriginalPosition;
         }
 
-        float currentPositionX = (currentAnimeTime / totalAnimeTime) * screenWidth;
+        float distanceMoved = (currentAnimeTime / totalAnimeTime) * runDistance;
 
         // Up to this distance the tray is still leaving to the left. Past it the tray re-enters
         // from the right, starting half a tray width beyond Screen.width.
-        if (currentPositionX <= (TrayOriginalPosition.x + TraySize/2))
+        if (distanceMoved <= (TrayOriginalPosition.x + TraySize/2))
         {
-            animationPos.x = TrayOriginalPosition.x - currentPositionX;
+            animationPos.x = TrayOriginalPosition.x - distanceMoved;
         } else
         {
-            float positionOffset = (currentPositionX - (TrayOriginalPosition.x + TraySize / 2));
+            float positionOffset = (distanceMoved - (TrayOriginalPosition.x + TraySize / 2));
             animationPos.x = Screen.width + TraySize / 2 - positionOffset;
         }
 
@@ -1718,7 +1717,7 @@ public class MatchSceneManager : MonoBehaviour
         Vector3 animationPos = new Vector3(OrderOriginalPosition.x, OrderOriginalPosition.y, OrderOriginalPosition.z);
 
 
-        float screenWidth = Screen.width + OrderSize;
+        float runDistance = Screen.width + OrderSize;
 
         float totalAnimeTime = OneburgerConfigConstants.MATCH_DELIVERY_ORDER_ANIME_TIME_IN_SEC;
         float currentAnimeTime = Time.time - StartDeliveryTime;
@@ -1728,17 +1727,17 @@ public class MatchSceneManager : MonoBehaviour
             return OrderOriginalPosition;
         }
 
-        float currentPositionX = (currentAnimeTime / totalAnimeTime) * screenWidth;
+        float distanceMoved = (currentAnimeTime / totalAnimeTime) * runDistance;
 
         // Distance left before the paper's left edge passes Screen.width. While under it the paper
         // only moves right.
-        if (currentPositionX <= (Screen.width + (OrderSize/2) - OrderOriginalPosition.x))
+        if (distanceMoved <= (Screen.width + (OrderSize/2) - OrderOriginalPosition.x))
         {
-            animationPos.x = OrderOriginalPosition.x + currentPositionX;
+            animationPos.x = OrderOriginalPosition.x + distanceMoved;
         }
         else
         {
-            float positionOffset = (currentPositionX - (Screen.width - OrderOriginalPosition.x));
+            float positionOffset = (distanceMoved - (Screen.width - OrderOriginalPosition.x));
             animationPos.x = positionOffset - OrderSize;
         }
 

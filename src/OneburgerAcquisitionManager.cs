@@ -263,7 +263,7 @@ public class OneburgerAcquisitionManager {
             return 0;
         }
 
-        int counter = 0;
+        int percentAdjust = 0;
 
         foreach(OneBurgerAcquisitionElements e in l) {
             if(e.AcquisitionElementType.AcquisitionType != OneburguerAcquisitionType.FURNITURE) {
@@ -274,9 +274,9 @@ public class OneburgerAcquisitionManager {
             }
             // Bonuses from every unlocked furniture add up, for example 5 and 10 give 15 percent;
             // other acquisition types never count.
-            counter += e.AcquisitionElementType.FinalDayEarnPercentAdjust;
+            percentAdjust += e.AcquisitionElementType.FinalDayEarnPercentAdjust;
         }
-        return counter;
+        return percentAdjust;
     }
 
     public OneBurgerAcquisitionElements GetUnavaiableAcquisitionWithLowerPrice(OneburgerStoreType store) {

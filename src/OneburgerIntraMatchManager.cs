@@ -54,10 +54,8 @@ public class OneburgerIntraMatchManager
         
 		burgerList.Add(OneburgerIngredientType.BREAD);
 
-		// Create Game Match
-		OneburgerMatchOrder gameMatch = new OneburgerMatchOrder(burgerList, sideDeliverable, drinkDeliverable);
-		
-		oneburgerGame.currentMatch.MatchOrder = gameMatch;
+		// Create the order
+		oneburgerGame.currentMatch.MatchOrder = new OneburgerMatchOrder(burgerList, sideDeliverable, drinkDeliverable);
 	}
 
     public List<OneburgerIngredientType> GetBurgerFillIngredients()
@@ -65,9 +63,9 @@ public class OneburgerIntraMatchManager
         List<OneburgerIngredientType> burgerList = new List<OneburgerIngredientType>();
         // Upper bound grows with store id and with the digit count of the current day, e.g. store
         // 1 on day 12 gives 4 + 1 + 2 = 7, so 2 to 6 fill slots.
-        var ingredientsRnd = 4 + oneburgerGame.selectedStore.StoreId + oneburgerGame.prefsManager.GetStoreCurrentDay(oneburgerGame.selectedStore).ToString().Length;
+        var ingredientCountUpperBound = 4 + oneburgerGame.selectedStore.StoreId + oneburgerGame.prefsManager.GetStoreCurrentDay(oneburgerGame.selectedStore).ToString().Length;
         
-        int burgerIngredientsCount = Random.Range(2, ingredientsRnd);
+        int burgerIngredientsCount = Random.Range(2, ingredientCountUpperBound);
         // For 2 to 4 slots this rounds to 0 or 1, so small burgers draw almost only from the full
         // burger pool.
         int maxNumberOfBasicIngredients = (int) System.Math.Round(burgerIngredientsCount * 0.2f, 0);

@@ -40,7 +40,7 @@ public class StartMatchAnimeControl : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        UpdateEndMatchAnimation();
+        UpdateNewMatchAnimation();
     }
 
     public void StartNewMatchAnimation() {
@@ -85,7 +85,7 @@ public class StartMatchAnimeControl : MonoBehaviour {
         oneburgerGame.soundManager.playStartDaySound();
     }
 
-    private void UpdateEndMatchAnimation() {
+    private void UpdateNewMatchAnimation() {
         if (!IsAnimatingNewMatch) {
             return;
         }
@@ -192,8 +192,8 @@ public class StartMatchAnimeControl : MonoBehaviour {
         }
         // Linear shrink from 6 to 1. For example, at 0.875 s, halfway through the 0.525–1.225 s
         // shrink, the scale is 3.5.
-        float currentsSacleRef = MAX_TEXT_SCALE - (MAX_TEXT_SCALE - 1f) * (currentTime - DAY_TXT_INATIVE_TIME_IN_SEC) / TEXT_SCALE_TIME_IN_SEC;
-        targetScale.Set(currentsSacleRef, currentsSacleRef, currentsSacleRef);
+        float currentScale = MAX_TEXT_SCALE - (MAX_TEXT_SCALE - 1f) * (currentTime - DAY_TXT_INATIVE_TIME_IN_SEC) / TEXT_SCALE_TIME_IN_SEC;
+        targetScale.Set(currentScale, currentScale, currentScale);
         return targetScale;
     }
 
@@ -208,8 +208,8 @@ public class StartMatchAnimeControl : MonoBehaviour {
             targetScale.Set(1f, 1f, 1f);
             return targetScale;
         }
-        float currentsSacleRef = MAX_TEXT_SCALE - (MAX_TEXT_SCALE - 1f) * (currentTime - GET_READY_INATIVE_TIME_IN_SEC) / TEXT_SCALE_TIME_IN_SEC;
-        targetScale.Set(currentsSacleRef, currentsSacleRef, currentsSacleRef);
+        float currentScale = MAX_TEXT_SCALE - (MAX_TEXT_SCALE - 1f) * (currentTime - GET_READY_INATIVE_TIME_IN_SEC) / TEXT_SCALE_TIME_IN_SEC;
+        targetScale.Set(currentScale, currentScale, currentScale);
         return targetScale;
     }
 
