@@ -72,8 +72,7 @@ public class OneburgerAcquisitionManager {
         if(l == null || l.Length <= ordinal) {
             return false;
         }
-        OneBurgerAcquisitionElements e = l[ordinal];
-        if(IsAvailableElement(store, e)) {
+        if(IsAvailableElement(store, l[ordinal])) {
             return true;
         }
         return false;
@@ -138,8 +137,7 @@ public class OneburgerAcquisitionManager {
 
 
         if(ingredient.DeliveryElementDependence != null) {
-            OneBurgerAcquisitionElements[] l = null;
-            l = GetAcquisitionListByStore(oneburgerGame.selectedStore);
+            OneBurgerAcquisitionElements[] l = GetAcquisitionListByStore(oneburgerGame.selectedStore);
 
             // Any unlocked element of the required type is enough; one match ends the search.
             foreach(OneBurgerAcquisitionElements e in l) {
@@ -156,8 +154,7 @@ public class OneburgerAcquisitionManager {
         }
 
         if(ingredient.UpgradeDependence != null) {
-            OneBurgerUpdateElement[] lu = null;
-            lu = oneburgerGame.upgradeManager.GetUpgradeListByStore(oneburgerGame.selectedStore);
+            OneBurgerUpdateElement[] lu = oneburgerGame.upgradeManager.GetUpgradeListByStore(oneburgerGame.selectedStore);
 
             foreach(OneBurgerUpdateElement e in lu) {
                 // Upgrades are compared by reference, so the dependency must be the same instance
@@ -209,8 +206,7 @@ public class OneburgerAcquisitionManager {
     }
 
     public OneBurgerAcquisitionElements GetAcquisitionElement(OneburgerStoreType store, string elementName) {
-        OneBurgerAcquisitionElements element = GetElementByName(store, elementName);
-        return element;
+        return GetElementByName(store, elementName);
     }
 
     public OneBurgerAcquisitionElements GetElementByName(OneburgerStoreType store, string elementName) {

@@ -58,9 +58,7 @@ public class OneburgerAdsManager : MonoBehaviour
     private void RequestRewardBasedVideo()
     {
 
-        string adUnitId = OneburgerConfigKeys.ADMOB_ANDROID_REWARDED_VIDEO;
-
-        rewardedUnitId = adUnitId;
+        rewardedUnitId = OneburgerConfigKeys.ADMOB_ANDROID_REWARDED_VIDEO;
         rewardBasedVideo = RewardBasedVideoAd.Instance;
         if (!rewardBasedEventHandlersSet)
         {
@@ -169,18 +167,17 @@ public class OneburgerAdsManager : MonoBehaviour
         return false;
     }
 
-    private void RequestBanner(AdSize bannerSizeParam)
+    private void RequestBanner(AdSize bannerSize)
     {
 
         string adUnitId = OneburgerConfigKeys.ADMOB_ANDROID_BANNER_320x50;
 
         // Leaderboard is the 728x90 size, so it takes its own ad unit.
-        if (bannerSizeParam == AdSize.Leaderboard)
+        if (bannerSize == AdSize.Leaderboard)
         {
             adUnitId = OneburgerConfigKeys.ADMOB_ANDROID_BANNER_728x90;
         }
 
-        AdSize bannerSize = bannerSizeParam;
         // Kept to compare against the newly chosen size in updateBannerSizeIfNeeded.
         bannerHeight = bannerSize.Height;
 
@@ -208,9 +205,8 @@ public class OneburgerAdsManager : MonoBehaviour
     private void RequestInterstitial()
     {
 
-        string adUnitId = OneburgerConfigKeys.ADMOB_ANDROID_INTERSTITIAL_KEY;
         // Initialize an InterstitialAd.
-        this.interstitial = new InterstitialAd(adUnitId);
+        this.interstitial = new InterstitialAd(OneburgerConfigKeys.ADMOB_ANDROID_INTERSTITIAL_KEY);
         // Create an empty ad request.
         AdRequest request;
         if (Debug.isDebugBuild)

@@ -34,10 +34,7 @@ public class OneburgerCoinManager
             return;
         }
 
-        int coinCount = getCountOfCoins();
-        int newCount = coinCount + pendingAddCoins;
-
-        setNewCountOfCoins(newCount);
+        setNewCountOfCoins(getCountOfCoins() + pendingAddCoins);
     }
 
     public bool BuyAcquisitionElement(OneburgerStoreType store, OneBurgerAcquisitionElements acquisitionElement)

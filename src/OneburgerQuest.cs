@@ -12,7 +12,7 @@ public class OneburgerQuest
 
     public int currentCount;
 
-    public int questReward = 100;
+    public int questReward = OneburgerQuestManager.QUEST_REWARD_COINS;
 
     public OneburgerQuest(OneburgerQuestType questType, OneburgerStoreType questStore,
         OneBurgerAcquisitionElements acquisitionElement,

@@ -61,8 +61,7 @@ public class StoreBuyPanelControl : MonoBehaviour
         {
             // BuyNewStore can still refuse. Then only an error toast shows, with no achievement,
             // save or close.
-            bool _success = this.oneburgerGame.coinManager.BuyNewStore(this.Store);
-            if (!_success)
+            if (!this.oneburgerGame.coinManager.BuyNewStore(this.Store))
             {
                 this.oneburgerGame.soundManager.playButtonSound();
                 this.oneburgerGame.messageManager.ShowToast(this.oneburgerGame.translationManager.GetToastMessage(OneburgerToastMessageType.TOAST_GENERIC_ERROR));
