@@ -280,10 +280,10 @@ public class EndMatchPanel : MonoBehaviour {
 		if (currentTime >= appearTime && currentTime <= appearTime+delay) {
 			return pos;
 		}
-        RectTransform sprite = DayFinishedText.GetComponent<RectTransform> ();
+        RectTransform rectTransform = DayFinishedText.GetComponent<RectTransform> ();
         // Width from anchors assumes anchors stretched relative to the screen; at 1080 px and
         // anchors 0.2 to 0.8 this is 648 px.
-        float width = (sprite.anchorMax.x - sprite.anchorMin.x) * Screen.width;
+        float width = (rectTransform.anchorMax.x - rectTransform.anchorMin.x) * Screen.width;
 
 		if (currentTime >= END_MATCH_ANIME_TIME_IN_SEC) {
 			pos.x = (Screen.width + width / 2.0f);
@@ -310,8 +310,8 @@ public class EndMatchPanel : MonoBehaviour {
         if (currentTime >= appearTime && currentTime <= appearTime+delay) {
 			return pos;
 		}
-        RectTransform sprite = TimesUpText.GetComponent<RectTransform> ();
-        float width = (sprite.anchorMax.x - sprite.anchorMin.x) * Screen.width;
+        RectTransform rectTransform = TimesUpText.GetComponent<RectTransform> ();
+        float width = (rectTransform.anchorMax.x - rectTransform.anchorMin.x) * Screen.width;
 
 		if (currentTime >= END_MATCH_ANIME_TIME_IN_SEC) {
 			pos.x = -width / 2.0f;
@@ -338,9 +338,9 @@ public class EndMatchPanel : MonoBehaviour {
 			return pos;
 		}
 
-        RectTransform sprite = Panel.GetComponent<RectTransform> ();
+        RectTransform rectTransform = Panel.GetComponent<RectTransform> ();
         // Height padded by 10% so the panel starts fully below the screen.
-        float height = (sprite.anchorMax.y - sprite.anchorMin.y) * Screen.height * 1.1f;
+        float height = (rectTransform.anchorMax.y - rectTransform.anchorMin.y) * Screen.height * 1.1f;
 
 		// Exact float equality with the wait time will rarely hold; the branches below cover the
 		// other times.

@@ -69,8 +69,7 @@ public class OneburgerUpgradeManager
         OneBurgerUpdateElement[] list = GetUpgradeListByStore(store);
         // A negative or out-of-range ordinal counts as locked rather than throwing.
         if (list == null || ordinal < 0 || list.Length <= ordinal) { return false; }
-        OneBurgerUpdateElement upgrade = list[ordinal];
-        if (IsAvailableUpgrade(store, upgrade)) { return true; }
+        if (IsAvailableUpgrade(store, list[ordinal])) { return true; }
 
         return false;
     }
